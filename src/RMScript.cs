@@ -8,6 +8,15 @@ public partial class RMScript: RandomMap {
     /// </summary>
     public Dictionary<string, int> TechTreeId;
 
+    /// <summary>
+    /// Called by the game with its human players' ids; each one is set up on its own.
+    /// </summary>
+    public void SetupHumanPlayers(params int[] playerIds) {
+        foreach (int playerId in playerIds) {
+            SetupHumanPlayer(playerId);
+        }
+    }
+
     private void SetupHumanPlayer(int playerId) {
         // Everything is blocked first so the enables below are the only units and techs left open;
         // enabling before this would be undone.
